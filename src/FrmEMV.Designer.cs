@@ -294,6 +294,7 @@ namespace CyriRio
                     byte cdigit = calculateCheckDigit(bytes);
                     if (cdigit == calcval || calcval == Convert.ToChar(3))
                     {
+                        if (cdigit != calcval) temp += calcval;
                         index = temp.IndexOf((char)2);
                         temp = temp.Substring(index + 1);
                         index = temp.LastIndexOf((char)3);

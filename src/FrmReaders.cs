@@ -129,7 +129,9 @@ namespace CyriRio
         {
             try
             {
-                string s = received;
+                // The NULs of the unused receive buffer are cut, so the last character is the
+                // reply's own.
+                string s = received.TrimEnd('\0');
 
                 if (s.Length > 0)
                 {
@@ -154,6 +156,8 @@ namespace CyriRio
                     // unchecked.
                     if (crccheck == LRC || LRC == Convert.ToChar(3))
                     {
+                        // An unchecked reply's ETX was taken as LRC above; it is put back.
+                        if (crccheck != LRC) s += LRC;
                         // Without an STX, IndexOf gives -1 and the whole string is kept. Without
                         // an ETX, LastIndexOf gives -1, Substring throws, and the catch below logs
                         // the reply and returns empty.

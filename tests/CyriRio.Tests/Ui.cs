@@ -71,7 +71,16 @@ namespace CyriRio.Tests
 
         public static Action<Form> Answer(DialogResult result) => f => f.DialogResult = result;
 
-        public static Action<Form> Fill(string box, string text) => f => { Type(f, box, text); Press(f, "bt_OK"); };
+        /// <summary>Types each text into the box named before it, then presses OK.</summary>
+        public static Action<Form> Fill(params string[] boxAndText) => f =>
+        {
+            for (int i = 0; i < boxAndText.Length; i += 2) Type(f, boxAndText[i], boxAndText[i + 1]);
+            Press(f, "bt_OK");
+        };
+
+        /// <summary>The names of the lines of a status message that read True.</summary>
+        public static string[] Trues(string message) =>
+            message.Split('\n').Where(l => l.EndsWith(": True")).Select(l => l.Substring(0, l.Length - 6)).ToArray();
     }
 
     /// <summary>
@@ -144,6 +153,11 @@ namespace CyriRio.Tests
             Assert.Empty(Ui.Click(Main, "bt_Connect"));
             Actions = new frmDispenserActions(1, Main);
             Readers = new FrmReaders(1, Main, Actions);
+        }
+
+        public static void With(Action<Rig> test)
+        {
+            using (var rig = new Rig()) test(rig);
         }
 
         public string Last => Main.txtLastResponse.Text;
