@@ -162,7 +162,7 @@ namespace CyriRio.Tests
         [Fact]
         public void The_frame_carries_its_check_character_and_a_reply_with_a_wrong_one_is_empty() => Rig.With(r =>
         {
-            r.Pcc.Reply = "\x06\x02aRL\x03" + (char)(Pcc.Check("\x02aRL\x03") ^ 1);
+            r.Pcc.Reply = Pcc.Ack("aRL").Remove(6) + (char)(Pcc.Ack("aRL")[6] ^ 1);
             Assert.Empty(Ui.Click(r.Readers, "br_rstatus"));
             Assert.Equal("", r.Last);
             Assert.Equal(new[] { "\x02Y\x03\x22" }, r.Pcc.Frames);
