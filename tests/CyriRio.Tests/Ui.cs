@@ -23,6 +23,7 @@ namespace CyriRio.Tests
         static Queue<Action<Form>> answers;
         static HashSet<Form> seen;
         static List<string> shown;
+        static Exception failed;
         static System.Windows.Forms.Timer timer;
 
         public static T Get<T>(object form, string field) => (T)form.GetType().GetField(field, Any).GetValue(form);
@@ -43,8 +44,10 @@ namespace CyriRio.Tests
             answers = new Queue<Action<Form>>(answer);
             seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             shown = new List<string>();
+            failed = null;
             Watch();
             try { act(); } finally { timer.Stop(); }
+            if (failed != null) throw failed;
             Assert.Empty(answers);
             return shown;
         }
@@ -62,9 +65,18 @@ namespace CyriRio.Tests
                 Watch();
                 FieldInfo text = f.GetType().GetField("msgbox_text", Any);
                 if (text != null) shown.Add((string)text.GetValue(f));
-                if (answers.Count > 0) answers.Dequeue()(f);
-                else if (text != null) f.DialogResult = DialogResult.OK;
-                else f.Close();
+                try
+                {
+                    if (answers.Count > 0) answers.Dequeue()(f);
+                    else if (text != null) f.DialogResult = DialogResult.OK;
+                    else f.Close();
+                }
+                catch (Exception ex)
+                {
+                    // A failed answer closes its window, so that the click returns and the test fails.
+                    failed = failed ?? ex;
+                    f.Close();
+                }
             };
             t.Start();
         }
