@@ -77,7 +77,7 @@ namespace CyriRio
                 }
                 catch (Exception)
                 {
-
+                    break;
                 }
             }
 
@@ -86,35 +86,42 @@ namespace CyriRio
 
         private void bt_GetAppSelected_Click(object sender, System.EventArgs e)
         {
-            string output = SendPCCCommand("*MAR", true);
-
-            if (String.IsNullOrEmpty(output) || output[0] == 21)
-                MessageBox.Show("[NAK]");
-            else
+            try
             {
-                string results = $"Len: {output.Length}\nRecv: {output}";
+                string output = SendPCCCommand("*MAR", true);
 
-                int receivedID = int.Parse(output.Substring(2, 2));
-                int atrLength = int.Parse(output.Substring(4, 2));
-                string atrData = output.Substring(6, atrLength);
-                int last = atrLength + 6;
-                int tagLen = int.Parse(output.Substring(last, 4));
-                last += 4;
-                string emvtags = output.Substring(last, tagLen);
-
-                results += $"\n\nTerminal ID: {receivedID}";
-                results += $"\nAtrData ({atrLength}): {atrData}";
-                results += $"\nEMV Tags ({tagLen}): {emvtags}";
-
-                //start sorting tags
-                List<string> tags = SortEMVTags(emvtags);
-                results += "\n\nSorted Tags:";
-                foreach (string t in tags)
+                if (String.IsNullOrEmpty(output) || output[0] == 21)
+                    MessageBox.Show("[NAK]");
+                else
                 {
-                    results += $"\n{t}";
-                }
+                    string results = $"Len: {output.Length}\nRecv: {output}";
 
-                MessageBox.Show(results);
+                    int receivedID = int.Parse(output.Substring(2, 2));
+                    int atrLength = int.Parse(output.Substring(4, 2));
+                    string atrData = output.Substring(6, atrLength);
+                    int last = atrLength + 6;
+                    int tagLen = int.Parse(output.Substring(last, 4));
+                    last += 4;
+                    string emvtags = output.Substring(last, tagLen);
+
+                    results += $"\n\nTerminal ID: {receivedID}";
+                    results += $"\nAtrData ({atrLength}): {atrData}";
+                    results += $"\nEMV Tags ({tagLen}): {emvtags}";
+
+                    //start sorting tags
+                    List<string> tags = SortEMVTags(emvtags);
+                    results += "\n\nSorted Tags:";
+                    foreach (string t in tags)
+                    {
+                        results += $"\n{t}";
+                    }
+
+                    MessageBox.Show(results);
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show($"Get App Selected Error: {ex.Message}");
             }
         }
 
@@ -171,41 +178,48 @@ namespace CyriRio
 
         private void bt_GetTransResult_Click(object sender, System.EventArgs e)
         {
-            string output = SendPCCCommand("*MTR", true);
-
-            if (String.IsNullOrEmpty(output) || output[0] == 21)
-                MessageBox.Show("[NAK]");
-            else
+            try
             {
-                string results = $"Len: {output.Length}\nRecv: {output}";
+                string output = SendPCCCommand("*MTR", true);
 
-                int receivedID = int.Parse(output.Substring(2, 2));
-                char approval = output[4];
-                char failreason = output[5];
-                char askedpin = output[6];
-                int atrLength = int.Parse(output.Substring(7, 2));
-                string atrData = output.Substring(9, atrLength);
-                int last = atrLength + 9;
-                int tagLen = int.Parse(output.Substring(last, 4));
-                last += 4;
-                string emvtags = output.Substring(last, tagLen);
-
-                results += $"\n\nTerminal ID: {receivedID}";
-                results += $"\nApproval: {approval}";
-                results += $"\nFailReason: {failreason}";
-                results += $"\nAskedForPIN: {askedpin}";
-                results += $"\nAtrData ({atrLength}): {atrData}";
-                results += $"\nEMV Tags ({tagLen}): {emvtags}";
-
-                //start sorting tags
-                List<string> tags = SortEMVTags(emvtags);
-                results += "\n\nSorted Tags:";
-                foreach (string t in tags)
+                if (String.IsNullOrEmpty(output) || output[0] == 21)
+                    MessageBox.Show("[NAK]");
+                else
                 {
-                    results += $"\n{t}";
-                }
+                    string results = $"Len: {output.Length}\nRecv: {output}";
 
-                MessageBox.Show(results);
+                    int receivedID = int.Parse(output.Substring(2, 2));
+                    char approval = output[4];
+                    char failreason = output[5];
+                    char askedpin = output[6];
+                    int atrLength = int.Parse(output.Substring(7, 2));
+                    string atrData = output.Substring(9, atrLength);
+                    int last = atrLength + 9;
+                    int tagLen = int.Parse(output.Substring(last, 4));
+                    last += 4;
+                    string emvtags = output.Substring(last, tagLen);
+
+                    results += $"\n\nTerminal ID: {receivedID}";
+                    results += $"\nApproval: {approval}";
+                    results += $"\nFailReason: {failreason}";
+                    results += $"\nAskedForPIN: {askedpin}";
+                    results += $"\nAtrData ({atrLength}): {atrData}";
+                    results += $"\nEMV Tags ({tagLen}): {emvtags}";
+
+                    //start sorting tags
+                    List<string> tags = SortEMVTags(emvtags);
+                    results += "\n\nSorted Tags:";
+                    foreach (string t in tags)
+                    {
+                        results += $"\n{t}";
+                    }
+
+                    MessageBox.Show(results);
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show($"Get Transaction Result Error: {ex.Message}");
             }
         }
 
@@ -223,7 +237,8 @@ namespace CyriRio
         {
             string emvTags = "";
             if (MessageBox.Show("Would you like to enter custom EMV Tags", "EMV Tags", MessageBoxButtons.YesNo) == DialogResult.Yes) {
-                new frmInputBox("EMV Tags", "Enter EMV Tags to send with command", "8A023030").ShowDialog();
+                using (frmInputBox frm = new frmInputBox("EMV Tags", "Enter EMV Tags to send with command", "8A023030"))
+                    frm.ShowDialog();
 
                 if (General.wasInputBoxCancelled)
                     return;
@@ -258,7 +273,7 @@ namespace CyriRio
                 string value = ByteArrayToCharString(inStream);
                 if (!getRaw)
                     value = StripPCCPacket(value);
-                if (value[0] == 21)
+                if (String.IsNullOrEmpty(value) || value[0] == 21)
                     main.txtLastResponse.Text = "[NAK]";
                 else if (value[0] == 6)
                     main.txtLastResponse.Text = "[ACK]";
@@ -282,7 +297,7 @@ namespace CyriRio
                 if (temp.Length > 0)
                 {
                     int index = temp.IndexOf(Convert.ToChar(2));
-                    if (index < 1)
+                    if (index < 0)
                     {
                         index = 1;
                     }
@@ -294,7 +309,7 @@ namespace CyriRio
                     byte cdigit = calculateCheckDigit(bytes);
                     if (cdigit == calcval || calcval == Convert.ToChar(3))
                     {
-                        if (cdigit != calcval) temp += calcval;
+                        if (temp.IndexOf((char)3) < 0) temp += calcval;
                         index = temp.IndexOf((char)2);
                         temp = temp.Substring(index + 1);
                         index = temp.LastIndexOf((char)3);
@@ -377,6 +392,10 @@ namespace CyriRio
         private void btExtStatus_Click(object sender, System.EventArgs e)
         {
             string output = SendPCCCommand($"*Y", false);
+
+            if (output.Length < 5)
+                return;
+
             byte s1 = (byte)output[0];
             byte s2 = (byte)output[1];
             byte s3 = (byte)output[2];
@@ -440,7 +459,7 @@ namespace CyriRio
             {
                 string output = SendPCCCommand($"*PR", true);
 
-                if (output == null || output[0] == 21)
+                if (String.IsNullOrEmpty(output) || output[0] == 21)
                 {
                     MessageBox.Show("[NAK]");
                     return;
@@ -478,7 +497,8 @@ namespace CyriRio
         {
             try
             {
-                new FrmEMVAppData(readerid, main, this).ShowDialog();
+                using (FrmEMVAppData frm = new FrmEMVAppData(readerid, main, this))
+                    frm.ShowDialog();
             }
             catch { }
         }

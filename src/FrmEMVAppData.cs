@@ -44,36 +44,43 @@ namespace CyriRio
         // Status
         private void bt_Status_Click(object sender, EventArgs e)
         {
-            string response = parent.SendPCCCommand("*RS", true);
-            if (response != null && response.Length > 0)
+            try
             {
-                // A reply whose first character is 0x15 is a reject. A null or empty reply shows
-                // nothing.
-                if (response[0] == (char)0x15) MessageBox.Show("NOK");
-                else
+                string response = parent.SendPCCCommand("*RS", true);
+                if (response != null && response.Length > 0)
                 {
-                    // Expects at least nine characters: two leading ones, two digits for each
-                    // count, then three flag characters. A shorter reply or non-digit counts
-                    // throws here.
-                    string payload = response.Substring(2, response.Length - 2);
-                    // The counts are fixed-width decimal, so "0302" reads as 3 terminals sending
-                    // app data and 2 sending keys.
-                    int numsendingappdata = Convert.ToInt32(payload.Substring(0, 2));
-                    int numsendingpubkey = Convert.ToInt32(payload.Substring(2, 2));
-                    // Each flag is a single character, and only '1' counts as true.
-                    char loading      = payload[4];
-                    char saving       = payload[5];
-                    char gotnewdata   = payload[6];
+                    // A reply whose first character is 0x15 is a reject. A null or empty reply shows
+                    // nothing.
+                    if (response[0] == (char)0x15) MessageBox.Show("NOK");
+                    else
+                    {
+                        // Expects at least nine characters: two leading ones, two digits for each
+                        // count, then three flag characters. A shorter reply or non-digit counts
+                        // throws here, and the catch below shows the error.
+                        string payload = response.Substring(2, response.Length - 2);
+                        // The counts are fixed-width decimal, so "0302" reads as 3 terminals sending
+                        // app data and 2 sending keys.
+                        int numsendingappdata = Convert.ToInt32(payload.Substring(0, 2));
+                        int numsendingpubkey = Convert.ToInt32(payload.Substring(2, 2));
+                        // Each flag is a single character, and only '1' counts as true.
+                        char loading      = payload[4];
+                        char saving       = payload[5];
+                        char gotnewdata   = payload[6];
                     
-                    string msg = "Status Response:\n";
-                    msg += "\nTerminals Sending App Data: " + numsendingappdata;
-                    msg += "\nTerminals Sending Pub Keys: " + numsendingpubkey;
-                    msg += "\nIs Loading: " + (loading == '1' ? "true" : "false");
-                    msg += "\nIs Saving: " + (saving == '1' ? "true" : "false");
-                    msg += "\nDid get new data: " + (gotnewdata == '1' ? "true" : "false");
+                        string msg = "Status Response:\n";
+                        msg += "\nTerminals Sending App Data: " + numsendingappdata;
+                        msg += "\nTerminals Sending Pub Keys: " + numsendingpubkey;
+                        msg += "\nIs Loading: " + (loading == '1' ? "true" : "false");
+                        msg += "\nIs Saving: " + (saving == '1' ? "true" : "false");
+                        msg += "\nDid get new data: " + (gotnewdata == '1' ? "true" : "false");
 
-                    MessageBox.Show(msg);
+                        MessageBox.Show(msg);
+                    }
                 }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
             }
         }
 

@@ -137,9 +137,9 @@ namespace CyriRio
                 {
                     int startindex = s.IndexOf(Convert.ToChar(2));
 
-                    // STX at index 0 or not found (-1) both become 1, so the first character is
-                    // always dropped. When a byte such as ACK precedes STX, STX itself is kept.
-                    if (startindex < 1)
+                    // Not found (-1) becomes 1, so the first character is dropped. Otherwise STX
+                    // itself is kept, so the check covers it as on the send side.
+                    if (startindex < 0)
                     {
                         startindex = 1;
                     }
@@ -156,8 +156,9 @@ namespace CyriRio
                     // unchecked.
                     if (crccheck == LRC || LRC == Convert.ToChar(3))
                     {
-                        // An unchecked reply's ETX was taken as LRC above; it is put back.
-                        if (crccheck != LRC) s += LRC;
+                        // Where ETX itself was taken as LRC above (no check character, or a zero
+                        // one cut with the NULs), it is put back.
+                        if (s.IndexOf('\x03') < 0) s += LRC;
                         // Without an STX, IndexOf gives -1 and the whole string is kept. Without
                         // an ETX, LastIndexOf gives -1, Substring throws, and the catch below logs
                         // the reply and returns empty.
@@ -449,20 +450,20 @@ namespace CyriRio
                     // catch reports.
                     timeout = Convert.ToInt32(prompt);
 
-                    if (timeout > 999)
+                    if (timeout > 999 || timeout < 0)
                     {
                         MessageBox.Show("Error - Please enter a number between 0-999.");
                         return;
                     }
 
                     minlen = Convert.ToInt32(min);
-                    if (minlen > 99)
+                    if (minlen > 99 || minlen < 0)
                     {
                         MessageBox.Show("Error - Please enter a number between 0-99.");
                         return;
                     }
                     maxlen = Convert.ToInt32(max);
-                    if (maxlen > 99)
+                    if (maxlen > 99 || maxlen < 0)
                     {
                         MessageBox.Show("Error - Please enter a number between 0-99.");
                         return;
@@ -488,39 +489,46 @@ namespace CyriRio
 
         private void btGetKeyQue_Click(object sender, EventArgs e)
         {
-            // Raw mode keeps a leading NAK visible, which marks an empty key queue.
-            string res = SendPCCCommand("XR", true);
-
-            if (res == null || res.Length == 0 || res[0] == (char)0x15)
+            try
             {
-                MessageBox.Show("No Key Entry in Queue");
-            }
-            else
-            {
-                // Drops the first two characters of the raw reply and its last character. The
-                // two-digit reader number must come directly after them.
-                res = res.Substring(2, res.Length - 3);
+                // Raw mode keeps a leading NAK visible, which marks an empty key queue.
+                string res = SendPCCCommand("XR", true);
 
-                int reader = Convert.ToInt32(res.Substring(0, 2));
-                string key = "";
-
-                string sub = res.Substring(2, res.Length - 2);
-
-                // Key text ends at the first NUL; anything after it is ignored.
-                for (int i = 0; i < sub.Length; i++)
+                if (res == null || res.Length == 0 || res[0] == (char)0x15)
                 {
-                    char c = sub[i];
-                    if (c == 0)
-                    {
-                        break;
-                    }
-                    key += c.ToString();
+                    MessageBox.Show("No Key Entry in Queue");
                 }
+                else
+                {
+                    // Drops the first two characters of the raw reply and its last character. The
+                    // two-digit reader number must come directly after them.
+                    res = res.Substring(2, res.Length - 3);
+
+                    int reader = Convert.ToInt32(res.Substring(0, 2));
+                    string key = "";
+
+                    string sub = res.Substring(2, res.Length - 2);
+
+                    // Key text ends at the first NUL; anything after it is ignored.
+                    for (int i = 0; i < sub.Length; i++)
+                    {
+                        char c = sub[i];
+                        if (c == 0)
+                        {
+                            break;
+                        }
+                        key += c.ToString();
+                    }
 
 
-                string show = "Reader: " + reader.ToString("00") + "\nKey Entry: " + key;
+                    string show = "Reader: " + reader.ToString("00") + "\nKey Entry: " + key;
 
-                MessageBox.Show(show);
+                    MessageBox.Show(show);
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -531,46 +539,53 @@ namespace CyriRio
 
         private void btGetCardQue_Click(object sender, EventArgs e)
         {
-            string res = SendPCCCommand("WR", true);
-
-            if (res == null || res.Length == 0 || res[0] == (char)0x15)
+            try
             {
-                MessageBox.Show("No Card Entry in Queue");
-            }
-            else
-            {
-                res = res.Substring(2, res.Length - 3);
+                string res = SendPCCCommand("WR", true);
 
-                int reader = Convert.ToInt32(res.Substring(0, 2));
-
-                string[] tracks = { "", "", "" };
-
-                int track = 0;
-
-                string sub = res.Substring(2, res.Length - 2);
-
-                // Each NUL closes a track. A third NUL ends parsing, so any data after the third
-                // track is dropped. Payload "A\0B\0C" gives tracks A, B and C.
-                for (int i = 0; i < sub.Length; i++)
+                if (res == null || res.Length == 0 || res[0] == (char)0x15)
                 {
-                    char c = sub[i];
-                    if (c == 0)
+                    MessageBox.Show("No Card Entry in Queue");
+                }
+                else
+                {
+                    res = res.Substring(2, res.Length - 3);
+
+                    int reader = Convert.ToInt32(res.Substring(0, 2));
+
+                    string[] tracks = { "", "", "" };
+
+                    int track = 0;
+
+                    string sub = res.Substring(2, res.Length - 2);
+
+                    // Each NUL closes a track. A third NUL ends parsing, so any data after the third
+                    // track is dropped. Payload "A\0B\0C" gives tracks A, B and C.
+                    for (int i = 0; i < sub.Length; i++)
                     {
-                        track++;
-                        if (track >= 3)
+                        char c = sub[i];
+                        if (c == 0)
                         {
-                            break;
+                            track++;
+                            if (track >= 3)
+                            {
+                                break;
+                            }
+                        }
+                        else
+                        {
+                            tracks[track] += c.ToString();
                         }
                     }
-                    else
-                    {
-                        tracks[track] += c.ToString();
-                    }
+
+                    string show = "Reader: " + reader.ToString("00") + "\nTrack1: " + tracks[0] + "\nTrack2: " + tracks[1] + "\nTrack3: " + tracks[2];
+
+                    MessageBox.Show(show);
                 }
-
-                string show = "Reader: " + reader.ToString("00") + "\nTrack1: " + tracks[0] + "\nTrack2: " + tracks[1] + "\nTrack3: " + tracks[2];
-
-                MessageBox.Show(show);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
             }
         }
 

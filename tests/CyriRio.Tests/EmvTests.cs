@@ -35,6 +35,8 @@ namespace CyriRio.Tests
             r.Pcc.Reply = "\x15";
             Assert.Equal("[NAK]", Assert.Single(Ui.Click(emv, "bt_GetAppSelected")));
             Assert.Equal(new[] { "*MAR", "*MAR" }, r.Pcc.Commands);
+            r.Pcc.Reply = "\x06";
+            Assert.StartsWith("Get App Selected Error: ", Assert.Single(Ui.Click(emv, "bt_GetAppSelected")));
         });
 
         [Fact]
@@ -53,6 +55,8 @@ namespace CyriRio.Tests
             Assert.EndsWith("\n\nTerminal ID: 1\nApproval: Y\nFailReason: 2\nAskedForPIN: 1\nAtrData (4): 3B00\nEMV Tags (8): 8A023030\n\nSorted Tags:\n8A023030",
                 Assert.Single(Ui.Click(Emv(r), "bt_GetTransResult")));
             Assert.Equal(new[] { "*MTR" }, r.Pcc.Commands);
+            r.Pcc.Reply = Pcc.Ack("01Y2");
+            Assert.StartsWith("Get Transaction Result Error: ", Assert.Single(Ui.Click(Emv(r), "bt_GetTransResult")));
         });
 
         [Fact]
@@ -90,6 +94,11 @@ namespace CyriRio.Tests
             r.Pcc.Reply = "\x06\x02" + "aRLdi\x03";
             Assert.Equal(trues, Ui.Trues(Assert.Single(Ui.Click(emv, "btExtStatus"))));
             Assert.Equal(new[] { "*Y", "*Y" }, r.Pcc.Commands);
+            r.Pcc.Reply = Pcc.Ack("aaaaw");
+            Assert.Equal('\0', r.Pcc.Reply[8]);
+            Assert.StartsWith("aaaaw\n", Assert.Single(Ui.Click(emv, "btExtStatus")));
+            r.Pcc.Reply = Pcc.Ack("aRLd");
+            Assert.Empty(Ui.Click(emv, "btExtStatus"));
         });
 
         [Fact]
@@ -151,6 +160,8 @@ namespace CyriRio.Tests
             Assert.Equal("Status Response:\n\nTerminals Sending App Data: 3\nTerminals Sending Pub Keys: 2\nIs Loading: true\nIs Saving: false\nDid get new data: true",
                 Assert.Single(Ui.Click(AppData(r), "bt_Status")));
             Assert.Equal(new[] { "*RS" }, r.Pcc.Commands);
+            r.Pcc.Reply = "\x06";
+            Assert.Single(Ui.Click(AppData(r), "bt_Status"));
         });
 
         [Fact]

@@ -80,6 +80,8 @@ namespace CyriRio.Tests
             r.Pcc.Reply = Pcc.Ack("011234\0");
             Assert.Equal("Reader: 01\nKey Entry: 1234", Assert.Single(Ui.Click(r.Readers, "btGetKeyQue")));
             Assert.Equal(new[] { "XR" }, r.Pcc.Commands);
+            r.Pcc.Reply = "\x06";
+            Assert.Single(Ui.Click(r.Readers, "btGetKeyQue"));
         });
 
         [Fact]
@@ -99,6 +101,8 @@ namespace CyriRio.Tests
             r.Pcc.Reply = Pcc.Ack("02%B4111^X?\0;4111=25?\0T3\0");
             Assert.Equal("Reader: 02\nTrack1: %B4111^X?\nTrack2: ;4111=25?\nTrack3: T3", Assert.Single(Ui.Click(r.Readers, "btGetCardQue")));
             Assert.Equal(new[] { "WR" }, r.Pcc.Commands);
+            r.Pcc.Reply = "\x06";
+            Assert.Single(Ui.Click(r.Readers, "btGetCardQue"));
         });
 
         [Fact]
@@ -166,6 +170,10 @@ namespace CyriRio.Tests
             Assert.Empty(Ui.Click(r.Readers, "br_rstatus"));
             Assert.Equal("", r.Last);
             Assert.Equal(new[] { "\x02Y\x03\x22" }, r.Pcc.Frames);
+            r.Pcc.Reply = Pcc.Ack("Hellv");
+            Assert.Equal('\0', r.Pcc.Reply[8]);
+            Ui.Click(r.Readers, "btClearKeyQue");
+            Assert.Equal("Hellv", r.Last);
         });
 
         [Fact]
