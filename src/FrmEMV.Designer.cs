@@ -53,7 +53,6 @@ namespace CyriRio
 
             int length = 0;
             int a = 0;
-            string t = "";
 
             for (int j = 0; j < rawstr.Length; j += 2)
             {
@@ -63,15 +62,13 @@ namespace CyriRio
                     {
                         a = Convert.ToInt32(rawstr.Substring(j + 4, 2), 16);
                         length = (a * 2) + 6;
-                        t = rawstr.Substring(j, length);
-                        tags.Add(t);
+                        tags.Add(rawstr.Substring(j, length));
                     }
                     else
                     {
                         a = Convert.ToInt32(rawstr.Substring(j + 2, 2), 16);
                         length = (a * 2) + 4;
-                        t = rawstr.Substring(j, length);
-                        tags.Add(t);
+                        tags.Add(rawstr.Substring(j, length));
                     }
                     j += length - 2;
                 }
@@ -127,7 +124,7 @@ namespace CyriRio
 
         private void bt_ClearAppSelected_Click(object sender, System.EventArgs e)
         {
-            string output = SendPCCCommand("*MAC", true);
+            SendPCCCommand("*MAC", true);
         }
 
         private void bt_GetOAR_Click(object sender, System.EventArgs e)
@@ -173,7 +170,7 @@ namespace CyriRio
 
         private void bt_ClearOAR_Click(object sender, System.EventArgs e)
         {
-            string output = SendPCCCommand("*MOC", true);
+            SendPCCCommand("*MOC", true);
         }
 
         private void bt_GetTransResult_Click(object sender, System.EventArgs e)
@@ -225,12 +222,12 @@ namespace CyriRio
 
         private void bt_ClearTransResult_Click(object sender, System.EventArgs e)
         {
-            string output = SendPCCCommand("*MTC", true);
+            SendPCCCommand("*MTC", true);
         }
 
         private void bt_ContinueTransaction_Click(object sender, System.EventArgs e)
         {
-            string output = SendPCCCommand($"*MN{readerid.ToString("00")}", true);
+            SendPCCCommand($"*MN{readerid.ToString("00")}", true);
         }
 
         private void bt_CompleteTransaction_Click(object sender, System.EventArgs e)
@@ -247,7 +244,7 @@ namespace CyriRio
             }
 
             //extra parameter "EMV Tags"
-            string output = SendPCCCommand($"*MM{readerid.ToString("00")}{emvTags.Length.ToString("0000")}{emvTags.ToUpper()}", true);
+            SendPCCCommand($"*MM{readerid.ToString("00")}{emvTags.Length.ToString("0000")}{emvTags.ToUpper()}", true);
         }
 
         private void btClose_Click(object sender, System.EventArgs e)
@@ -269,7 +266,7 @@ namespace CyriRio
                 main.s.Send(bytes);
                 System.Threading.Thread.Sleep(200);
                 byte[] inStream = new byte[8192];
-                int recv = main.s.Receive(inStream);
+                main.s.Receive(inStream);
                 string value = ByteArrayToCharString(inStream);
                 if (!getRaw)
                     value = StripPCCPacket(value);
@@ -342,10 +339,9 @@ namespace CyriRio
             try
             {
                 string rstring = string.Empty;
-                byte[] array = input;
-                for (int i = 0; i < array.Length; i++)
+                for (int i = 0; i < input.Length; i++)
                 {
-                    byte b = array[i];
+                    byte b = input[i];
                     if (b == 0)
                     {
                         break;
@@ -366,10 +362,9 @@ namespace CyriRio
             try
             {
                 bool first = true;
-                byte[] array = bytes;
-                for (int i = 0; i < array.Length; i++)
+                for (int i = 0; i < bytes.Length; i++)
                 {
-                    byte b = array[i];
+                    byte b = bytes[i];
                     if (first)
                     {
                         checksum = b;
@@ -391,7 +386,7 @@ namespace CyriRio
 
         private void btExtStatus_Click(object sender, System.EventArgs e)
         {
-            string output = SendPCCCommand($"*Y", false);
+            string output = SendPCCCommand("*Y", false);
 
             if (output.Length < 5)
                 return;
@@ -450,14 +445,14 @@ namespace CyriRio
 
         private void bt_PromptPIN_Click(object sender, System.EventArgs e)
         {
-            string output = SendPCCCommand($"S{readerid.ToString("00")}Seds0440106", true);
+            SendPCCCommand($"S{readerid.ToString("00")}Seds0440106", true);
         }
 
         private void bt_GetPINEntry_Click(object sender, System.EventArgs e)
         {
             try
             {
-                string output = SendPCCCommand($"*PR", true);
+                string output = SendPCCCommand("*PR", true);
 
                 if (String.IsNullOrEmpty(output) || output[0] == 21)
                 {
@@ -466,7 +461,7 @@ namespace CyriRio
                 }
 
                 string deviceID = output.Substring(2, 2);
-                bool pinCancelled = (output[4] == '1') ? true : false;
+                bool pinCancelled = output[4] == '1';
                 int pinBlockLength = Convert.ToInt32(output.Substring(5, 2), 16);
                 string pinBlock = output.Substring(7, pinBlockLength);
                 int nextPos = 7 + pinBlockLength;
@@ -490,7 +485,7 @@ namespace CyriRio
 
         private void bt_ClearPINEntry_Click(object sender, System.EventArgs e)
         {
-            string output = SendPCCCommand("*PC", true);
+            SendPCCCommand("*PC", true);
         }
 
         private void bt_appdatacmds_Click(object sender, EventArgs e)
