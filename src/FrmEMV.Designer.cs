@@ -52,7 +52,7 @@ namespace CyriRio
             List<string> tags = new List<string>();
 
             int length = 0;
-            int a = 0;
+            int valueLength = 0;
 
             for (int j = 0; j < rawstr.Length; j += 2)
             {
@@ -60,14 +60,14 @@ namespace CyriRio
                 {
                     if (Char.ToUpper(rawstr[j + 1]) == 'F' && rawstr[j] != '4')
                     {
-                        a = Convert.ToInt32(rawstr.Substring(j + 4, 2), 16);
-                        length = (a * 2) + 6;
+                        valueLength = Convert.ToInt32(rawstr.Substring(j + 4, 2), 16);
+                        length = (valueLength * 2) + 6;
                         tags.Add(rawstr.Substring(j, length));
                     }
                     else
                     {
-                        a = Convert.ToInt32(rawstr.Substring(j + 2, 2), 16);
-                        length = (a * 2) + 4;
+                        valueLength = Convert.ToInt32(rawstr.Substring(j + 2, 2), 16);
+                        length = (valueLength * 2) + 4;
                         tags.Add(rawstr.Substring(j, length));
                     }
                     j += length - 2;
@@ -299,14 +299,14 @@ namespace CyriRio
                         index = 1;
                     }
                     temp = temp.Substring(index);
-                    char calcval = temp[temp.Length - 1];
+                    char checkchar = temp[temp.Length - 1];
                     temp = temp.Substring(0, temp.Length - 1);
                     ASCIIEncoding encoding = new System.Text.ASCIIEncoding();
                     byte[] bytes = encoding.GetBytes(temp);
                     byte cdigit = calculateCheckDigit(bytes);
-                    if (cdigit == calcval || calcval == Convert.ToChar(3))
+                    if (cdigit == checkchar || checkchar == Convert.ToChar(3))
                     {
-                        if (temp.IndexOf((char)3) < 0) temp += calcval;
+                        if (temp.IndexOf((char)3) < 0) temp += checkchar;
                         index = temp.IndexOf((char)2);
                         temp = temp.Substring(index + 1);
                         index = temp.LastIndexOf((char)3);
