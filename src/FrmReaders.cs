@@ -304,28 +304,28 @@ namespace CyriRio
             string result = res + "\n";
 
             result += "\ns1:\n";
-            result += "Barcode Que Full: " + (((s0 & 0x20) != 0) ? true : false).ToString() + "\n";
-            result += "Barcode Que Empty: " + (((s0 & 0x10) != 0) ? true : false).ToString() + "\n";
-            result += "Cash Que Full: " + (((s0 & 0x08) != 0) ? true : false).ToString() + "\n";
-            result += "Cash Que Empty: " + (((s0 & 0x04) != 0) ? true : false).ToString() + "\n";
-            result += "Card Que Full: " + (((s0 & 0x02) != 0) ? true : false).ToString() + "\n";
-            result += "Card Que Empty: " + (((s0 & 0x01) != 0) ? true : false).ToString() + "\n";
+            result += "Barcode Que Full: " + ((s0 & 0x20) != 0).ToString() + "\n";
+            result += "Barcode Que Empty: " + ((s0 & 0x10) != 0).ToString() + "\n";
+            result += "Cash Que Full: " + ((s0 & 0x08) != 0).ToString() + "\n";
+            result += "Cash Que Empty: " + ((s0 & 0x04) != 0).ToString() + "\n";
+            result += "Card Que Full: " + ((s0 & 0x02) != 0).ToString() + "\n";
+            result += "Card Que Empty: " + ((s0 & 0x01) != 0).ToString() + "\n";
 
             result += "\ns2:\n";
-            result += "Key Config Que Full: " + (((s1 & 0x20) != 0) ? true : false).ToString() + "\n";
-            result += "Key Config Que Empty: " + (((s1 & 0x10) != 0) ? true : false).ToString() + "\n";
-            result += "Key Que Full: " + (((s1 & 0x08) != 0) ? true : false).ToString() + "\n";
-            result += "Key Que Empty: " + (((s1 & 0x04) != 0) ? true : false).ToString() + "\n";
-            result += "Dispaly Que Full: " + (((s1 & 0x02) != 0) ? true : false).ToString() + "\n";
-            result += "Dispaly Que Empty: " + (((s1 & 0x01) != 0) ? true : false).ToString() + "\n";
+            result += "Key Config Que Full: " + ((s1 & 0x20) != 0).ToString() + "\n";
+            result += "Key Config Que Empty: " + ((s1 & 0x10) != 0).ToString() + "\n";
+            result += "Key Que Full: " + ((s1 & 0x08) != 0).ToString() + "\n";
+            result += "Key Que Empty: " + ((s1 & 0x04) != 0).ToString() + "\n";
+            result += "Dispaly Que Full: " + ((s1 & 0x02) != 0).ToString() + "\n";
+            result += "Dispaly Que Empty: " + ((s1 & 0x01) != 0).ToString() + "\n";
 
             result += "\ns3:\n";
-            result += "Packet Out Que Full: " + (((s2 & 0x20) != 0) ? true : false).ToString() + "\n";
-            result += "Packet Out Que Empty: " + (((s2 & 0x10) != 0) ? true : false).ToString() + "\n";
-            result += "Packet In Full: " + (((s2 & 0x08) != 0) ? true : false).ToString() + "\n";
-            result += "Packet In Empty: " + (((s2 & 0x04) != 0) ? true : false).ToString() + "\n";
-            result += "Print Que Full: " + (((s2 & 0x02) != 0) ? true : false).ToString() + "\n";
-            result += "Print Que Empty: " + (((s2 & 0x01) != 0) ? true : false).ToString() + "\n";
+            result += "Packet Out Que Full: " + ((s2 & 0x20) != 0).ToString() + "\n";
+            result += "Packet Out Que Empty: " + ((s2 & 0x10) != 0).ToString() + "\n";
+            result += "Packet In Full: " + ((s2 & 0x08) != 0).ToString() + "\n";
+            result += "Packet In Empty: " + ((s2 & 0x04) != 0).ToString() + "\n";
+            result += "Print Que Full: " + ((s2 & 0x02) != 0).ToString() + "\n";
+            result += "Print Que Empty: " + ((s2 & 0x01) != 0).ToString() + "\n";
 
             MessageBox.Show(result);
         }
@@ -376,36 +376,36 @@ namespace CyriRio
             string result = res + "\n";
 
             result += "\ns1:\n";
-            result += "Barcode Que Full: " + (((s0 & 0x20) != 0) ? true : false).ToString() + "\n";
-            result += "Barcode Que Empty: " + (((s0 & 0x10) != 0) ? true : false).ToString() + "\n";
-            result += "Cash Que Full: " + (((s0 & 0x08) != 0) ? true : false).ToString() + "\n";
-            result += "Cash Que Empty: " + (((s0 & 0x04) != 0) ? true : false).ToString() + "\n";
-            result += "Card Que Full: " + (((s0 & 0x02) != 0) ? true : false).ToString() + "\n";
-            result += "Card Que Empty: " + (((s0 & 0x01) != 0) ? true : false).ToString() + "\n";
+            result += "Barcode Que Full: " + ((s0 & 0x20) != 0).ToString() + "\n";
+            result += "Barcode Que Empty: " + ((s0 & 0x10) != 0).ToString() + "\n";
+            result += "Cash Que Full: " + ((s0 & 0x08) != 0).ToString() + "\n";
+            result += "Cash Que Empty: " + ((s0 & 0x04) != 0).ToString() + "\n";
+            result += "Card Que Full: " + ((s0 & 0x02) != 0).ToString() + "\n";
+            result += "Card Que Empty: " + ((s0 & 0x01) != 0).ToString() + "\n";
 
             result += "\ns2:\n";
-            result += "Key Config Que Full: " + (((s1 & 0x20) != 0) ? true : false).ToString() + "\n";
-            result += "Key Config Que Empty: " + (((s1 & 0x10) != 0) ? true : false).ToString() + "\n";
-            result += "Key Que Full: " + (((s1 & 0x08) != 0) ? true : false).ToString() + "\n";
-            result += "Key Que Empty: " + (((s1 & 0x04) != 0) ? true : false).ToString() + "\n";
-            result += "Dispaly Que Full: " + (((s1 & 0x02) != 0) ? true : false).ToString() + "\n";
-            result += "Dispaly Que Empty: " + (((s1 & 0x01) != 0) ? true : false).ToString() + "\n";
+            result += "Key Config Que Full: " + ((s1 & 0x20) != 0).ToString() + "\n";
+            result += "Key Config Que Empty: " + ((s1 & 0x10) != 0).ToString() + "\n";
+            result += "Key Que Full: " + ((s1 & 0x08) != 0).ToString() + "\n";
+            result += "Key Que Empty: " + ((s1 & 0x04) != 0).ToString() + "\n";
+            result += "Dispaly Que Full: " + ((s1 & 0x02) != 0).ToString() + "\n";
+            result += "Dispaly Que Empty: " + ((s1 & 0x01) != 0).ToString() + "\n";
 
             result += "\ns3:\n";
-            result += "Packet Out Que Full: " + (((s2 & 0x20) != 0) ? true : false).ToString() + "\n";
-            result += "Packet Out Que Empty: " + (((s2 & 0x10) != 0) ? true : false).ToString() + "\n";
-            result += "Packet In Full: " + (((s2 & 0x08) != 0) ? true : false).ToString() + "\n";
-            result += "Packet In Empty: " + (((s2 & 0x04) != 0) ? true : false).ToString() + "\n";
-            result += "Print Que Full: " + (((s2 & 0x02) != 0) ? true : false).ToString() + "\n";
-            result += "Print Que Empty: " + (((s2 & 0x01) != 0) ? true : false).ToString() + "\n";
+            result += "Packet Out Que Full: " + ((s2 & 0x20) != 0).ToString() + "\n";
+            result += "Packet Out Que Empty: " + ((s2 & 0x10) != 0).ToString() + "\n";
+            result += "Packet In Full: " + ((s2 & 0x08) != 0).ToString() + "\n";
+            result += "Packet In Empty: " + ((s2 & 0x04) != 0).ToString() + "\n";
+            result += "Print Que Full: " + ((s2 & 0x02) != 0).ToString() + "\n";
+            result += "Print Que Empty: " + ((s2 & 0x01) != 0).ToString() + "\n";
 
             result += "\ns4:\n";
-            result += "EMV Application Selected Que Full: " + (((s3 & 0x20) != 0) ? true : false).ToString() + "\n";
-            result += "EMV Application Selected Que Empty: " + (((s3 & 0x10) != 0) ? true : false).ToString() + "\n";
-            result += "EMV Online Approval Request Que Full: " + (((s3 & 0x08) != 0) ? true : false).ToString() + "\n";
-            result += "EMV Online Approval Request Que Empty: " + (((s3 & 0x04) != 0) ? true : false).ToString() + "\n";
-            result += "EMV Transaction Result Que Full: " + (((s3 & 0x02) != 0) ? true : false).ToString() + "\n";
-            result += "EMV Transaction Result Que Empty: " + (((s3 & 0x01) != 0) ? true : false).ToString() + "\n";
+            result += "EMV Application Selected Que Full: " + ((s3 & 0x20) != 0).ToString() + "\n";
+            result += "EMV Application Selected Que Empty: " + ((s3 & 0x10) != 0).ToString() + "\n";
+            result += "EMV Online Approval Request Que Full: " + ((s3 & 0x08) != 0).ToString() + "\n";
+            result += "EMV Online Approval Request Que Empty: " + ((s3 & 0x04) != 0).ToString() + "\n";
+            result += "EMV Transaction Result Que Full: " + ((s3 & 0x02) != 0).ToString() + "\n";
+            result += "EMV Transaction Result Que Empty: " + ((s3 & 0x01) != 0).ToString() + "\n";
 
             MessageBox.Show(result);
         }
